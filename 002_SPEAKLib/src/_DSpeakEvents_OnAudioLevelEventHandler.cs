@@ -1,0 +1,7 @@
+namespace SPEAKLib
+{
+    using System.Runtime.InteropServices;
+
+    [ComVisible(false)]
+    public delegate void _DSpeakEvents_OnAudioLevelEventHandler(int iLevel);
+}
