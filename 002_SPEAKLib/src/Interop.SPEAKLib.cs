@@ -207,5 +207,15 @@ namespace SPEAKLib
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [DispId(33)]
         public virtual extern int HelpNotifyToEdit(int hwndTextEdit);
+
+        public virtual extern event _DSpeakEvents_OnSpeakBeginEventHandler OnSpeakBegin;
+
+        public virtual extern event _DSpeakEvents_OnSpeakEndEventHandler OnSpeakEnd;
+
+        public virtual extern event _DSpeakEvents_OnAudioLevelEventHandler OnAudioLevel;
+
+        public virtual extern event _DSpeakEvents_OnVisemeImageEventHandler OnVisemeImage;
+
+        public virtual extern event _DSpeakEvents_OnWordBoundaryEventHandler OnWordBoundary;
     }
 }

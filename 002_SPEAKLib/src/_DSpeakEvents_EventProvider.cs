@@ -403,13 +403,84 @@ namespace SPEAKLib
             this.m_ConnectionPointContainer = (IConnectionPointContainer)host;
         }
 
+        event _DSpeakEvents_OnSpeakBeginEventHandler _DSpeakEvents_Event.OnSpeakBegin
+        {
+            add { this.add_OnSpeakBegin(value); }
+            remove { this.remove_OnSpeakBegin(value); }
+        }
+
+        event _DSpeakEvents_OnSpeakEndEventHandler _DSpeakEvents_Event.OnSpeakEnd
+        {
+            add { this.add_OnSpeakEnd(value); }
+            remove { this.remove_OnSpeakEnd(value); }
+        }
+
+        event _DSpeakEvents_OnAudioLevelEventHandler _DSpeakEvents_Event.OnAudioLevel
+        {
+            add { this.add_OnAudioLevel(value); }
+            remove { this.remove_OnAudioLevel(value); }
+        }
+
+        event _DSpeakEvents_OnVisemeImageEventHandler _DSpeakEvents_Event.OnVisemeImage
+        {
+            add { this.add_OnVisemeImage(value); }
+            remove { this.remove_OnVisemeImage(value); }
+        }
+
+        event _DSpeakEvents_OnWordBoundaryEventHandler _DSpeakEvents_Event.OnWordBoundary
+        {
+            add { this.add_OnWordBoundary(value); }
+            remove { this.remove_OnWordBoundary(value); }
+        }
+
+        /// <summary>
+        /// The finalization cleanup: unadvises every helper still in the list and releases the
+        /// connection point, so that the component holds no sink of this provider afterwards.
+        /// </summary>
+        private void Cleanup()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (_DSpeakEvents_SinkHelper dSpeakEvents_SinkHelper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(dSpeakEvents_SinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Runs the same cleanup for a provider that was never disposed. An exception thrown here
+        /// would end the process, so a component that is already gone is ignored.
+        /// </summary>
+        ~_DSpeakEvents_EventProvider()
+        {
+            try
+            {
+                this.Cleanup();
+            }
+            catch (Exception)
+            {
+            }
+        }
+
         /// <summary>
         /// Runs the finalization cleanup right away, then SuppressFinalize stops the garbage
         /// collector from calling the finalizer a second time.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.Cleanup();
             GC.SuppressFinalize(this);
         }
     }
