@@ -42,30 +42,10 @@ namespace SPEAKLib
         private void Init()
         {
             IConnectionPoint connectionPoint = null;
-            // The Guid(byte[]) constructor needs exactly 16 bytes, and these identify the event
-            // interface whose connection point is looked up.
-            Guid iid_ISpeakEvents = new Guid(new byte[]
-            {
-				22, 
-				144, 
-				94, 
-				9, 
-				235, 
-				189, 
-				182, 
-				69, 
-				131, 
-				189, 
-				148, 
-				231, 
-				53, 
-				159, 
-				219, 
-				7
-            });
+            Guid eventInterfaceId = typeof(_DSpeakEvents).GUID;
             // The ComTypes declaration does not preserve signatures, so a failing result is thrown
             // as an exception; the connection point then stays null and no list is created.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid_ISpeakEvents, out connectionPoint);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out connectionPoint);
             this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
