@@ -68,7 +68,7 @@ namespace SPEAKLib
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("SPEAKLib._DSpeakEvents\0\0")]
     [Guid("5D121510-FFD6-466D-95B2-C7366B2FC304")]
-    [TypeLibType(34)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ComImport]
     public class SpeakClass : _DSpeak, Speak, _DSpeakEvents_Event
     {
