@@ -35,27 +35,27 @@ namespace SPEAKLib
             }
         }
 
-        public void OnAudioLevel(int a)
+        public void OnAudioLevel(int iLevel)
         {
             if (m_OnAudioLevelDelegate != null)
             {
-                m_OnAudioLevelDelegate(a);
+                m_OnAudioLevelDelegate(iLevel);
             }
         }
 
-        public void OnVisemeImage(int a)
+        public void OnVisemeImage(int iImage)
         {
             if (m_OnVisemeImageDelegate != null)
             {
-                m_OnVisemeImageDelegate(a);
+                m_OnVisemeImageDelegate(iImage);
             }
         }
 
-        public void OnWordBoundary(int a, int b)
+        public void OnWordBoundary(int iBegin, int iEnd)
         {
             if (m_OnWordBoundaryDelegate != null)
             {
-                m_OnWordBoundaryDelegate(a, b);
+                m_OnWordBoundaryDelegate(iBegin, iEnd);
             }
         }
 
