@@ -90,264 +90,231 @@ namespace AxSPEAKLib
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("HelpNotifyToEdit", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.HelpNotifyToEdit(hwndTextEdit);
-            return retVal;
+            return this.ocx.HelpNotifyToEdit(hwndTextEdit);
         }
         
         public virtual int Initial(int sN1, int sN2, int sN3, int sN4, int sN5) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("Initial", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.Initial(sN1, sN2, sN3, sN4, sN5);
-            return retVal;
+            return this.ocx.Initial(sN1, sN2, sN3, sN4, sN5);
         }
         
         public virtual int Uninitial() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("Uninitial", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.Uninitial();
-            return retVal;
+            return this.ocx.Uninitial();
         }
         
         public virtual int IsSpeaking() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("IsSpeaking", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.IsSpeaking();
-            return retVal;
+            return this.ocx.IsSpeaking();
         }
         
         public virtual int Pause() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("Pause", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.Pause();
-            return retVal;
+            return this.ocx.Pause();
         }
         
         public virtual int Resume() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("Resume", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.Resume();
-            return retVal;
+            return this.ocx.Resume();
         }
         
         public virtual int Speak(string pszText) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("Speak", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.Speak(pszText);
-            return retVal;
+            return this.ocx.Speak(pszText);
         }
         
         public virtual int Stop() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("Stop", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.Stop();
-            return retVal;
+            return this.ocx.Stop();
         }
         
         public virtual int WaveOut(string pszText, string pszPath) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("WaveOut", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.WaveOut(pszText, pszPath);
-            return retVal;
+            return this.ocx.WaveOut(pszText, pszPath);
         }
         
         public virtual int WaveOutEx(string pszText, string pszPath, int nFormat) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("WaveOutEx", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.WaveOutEx(pszText, pszPath, nFormat);
-            return retVal;
+            return this.ocx.WaveOutEx(pszText, pszPath, nFormat);
         }
         
         public virtual int GetAsync() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetAsync", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.GetAsync();
-            return retVal;
+            return this.ocx.GetAsync();
         }
         
         public virtual int SetAsync(int bAsync) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("SetAsync", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.SetAsync(bAsync);
-            return retVal;
+            return this.ocx.SetAsync(bAsync);
         }
         
         public virtual string GetDevice() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetDevice", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             string retVal = this.ocx.GetDevice();
-            return retVal;
+            return this.ocx.GetDevice();
         }
         
         public virtual int SetDevice(string pszDevice) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("SetDevice", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.SetDevice(pszDevice);
-            return retVal;
+            return this.ocx.SetDevice(pszDevice);
         }
         
         public virtual int GetQuality() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetQuality", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.GetQuality();
-            return retVal;
+            return this.ocx.GetQuality();
         }
         
         public virtual int SetQuality(int nFormat) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("SetQuality", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.SetQuality(nFormat);
-            return retVal;
+            return this.ocx.SetQuality(nFormat);
         }
         
         public virtual int GetRate() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetRate", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.GetRate();
-            return retVal;
+            return this.ocx.GetRate();
         }
         
         public virtual int SetRate(int nRate) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("SetRate", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.SetRate(nRate);
-            return retVal;
+            return this.ocx.SetRate(nRate);
         }
         
         public virtual int GetVolume() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetVolume", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.GetVolume();
-            return retVal;
+            return this.ocx.GetVolume();
         }
         
         public virtual int SetVolume(int nVolume) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("SetVolume", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.SetVolume(nVolume);
-            return retVal;
+            return this.ocx.SetVolume(nVolume);
         }
         
         public virtual string GetVoice() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetVoice", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             string retVal = this.ocx.GetVoice();
-            return retVal;
+            return this.ocx.GetVoice();
         }
         
         public virtual int SetVoice(string pszAttribs) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("SetVoice", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.SetVoice(pszAttribs);
-            return retVal;
+            return this.ocx.SetVoice(pszAttribs);
         }
         
         public virtual int GetXml() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetXml", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.GetXml();
-            return retVal;
+            return this.ocx.GetXml();
         }
         
         public virtual int SetXml(int bSupport) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("SetXml", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.SetXml(bSupport);
-            return retVal;
+            return this.ocx.SetXml(bSupport);
         }
         
         public virtual int SetNotify(int hWnd, int nMsg) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("SetNotify", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.SetNotify(hWnd, nMsg);
-            return retVal;
+            return this.ocx.SetNotify(hWnd, nMsg);
         }
         
         public virtual int GetErrorCode() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetErrorCode", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.GetErrorCode();
-            return retVal;
+            return this.ocx.GetErrorCode();
         }
         
         public virtual string GetErrorDesc() {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetErrorDesc", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             string retVal = this.ocx.GetErrorDesc();
-            return retVal;
+            return this.ocx.GetErrorDesc();
         }
         
         public virtual int HelpOpenConfigDlg(int hwndParent) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("HelpOpenConfigDlg", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.HelpOpenConfigDlg(hwndParent);
-            return retVal;
+            return this.ocx.HelpOpenConfigDlg(hwndParent);
         }
         
         public virtual int HelpDeviceToCombo(int hwndDeviceCombo) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("HelpDeviceToCombo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.HelpDeviceToCombo(hwndDeviceCombo);
-            return retVal;
+            return this.ocx.HelpDeviceToCombo(hwndDeviceCombo);
         }
         
         public virtual int HelpQualityToCombo(int hwndFrequencyCombo, int hwndBitCombo, int hwndChannelCombo, int nQuality) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("HelpQualityToCombo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.HelpQualityToCombo(hwndFrequencyCombo, hwndBitCombo, hwndChannelCombo, nQuality);
-            return retVal;
+            return this.ocx.HelpQualityToCombo(hwndFrequencyCombo, hwndBitCombo, hwndChannelCombo, nQuality);
         }
         
         public virtual int HelpQualityFromCombo(int hwndFrequencyCombo, int hwndBitCombo, int hwndChannelCombo) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("HelpQualityFromCombo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.HelpQualityFromCombo(hwndFrequencyCombo, hwndBitCombo, hwndChannelCombo);
-            return retVal;
+            return this.ocx.HelpQualityFromCombo(hwndFrequencyCombo, hwndBitCombo, hwndChannelCombo);
         }
         
         public virtual int HelpVoiceToCombo(int hwndLanguageCombo, int hwndGenderCombo, int hwndNameCombo, string pszAttribs) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("HelpVoiceToCombo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             int retVal = this.ocx.HelpVoiceToCombo(hwndLanguageCombo, hwndGenderCombo, hwndNameCombo, pszAttribs);
-            return retVal;
+            return this.ocx.HelpVoiceToCombo(hwndLanguageCombo, hwndGenderCombo, hwndNameCombo, pszAttribs);
         }
         
         public virtual string HelpVoiceFromCombo(int hwndLanguageCombo, int hwndGenderCombo, int hwndNameCombo) {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("HelpVoiceFromCombo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-             string retVal = this.ocx.HelpVoiceFromCombo(hwndLanguageCombo, hwndGenderCombo, hwndNameCombo);
-            return retVal;
+            return this.ocx.HelpVoiceFromCombo(hwndLanguageCombo, hwndGenderCombo, hwndNameCombo);
         }
         
         protected override void CreateSink() {
