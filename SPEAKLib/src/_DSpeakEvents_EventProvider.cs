@@ -16,7 +16,7 @@ using System.Threading;
 
 namespace SPEAKLib
 {
-    internal sealed partial class _DSpeakEvents_EventProvider : _DSpeakEvents_Event, IDisposable
+    internal sealed class _DSpeakEvents_EventProvider : _DSpeakEvents_Event, IDisposable
     {
         /// <summary>
         /// Set only by the constructor; Init asks it for the connection point each time that point
